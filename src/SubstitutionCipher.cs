@@ -79,28 +79,28 @@ namespace EncryptionTools
         private void populateKeys(string keyword)
         {
             keyword = keyword.ToUpper();
-            SortedSet<char> original2 = new SortedSet<char>();
+            SortedSet<char> remainingLetters = new SortedSet<char>();
             int index;
             for(int i = 0; i < 26; i++)
             {
-                original2.Add(original[i]);
+                remainingLetters.Add(original[i]);
             }
 
             index = 0;
             foreach (char c in keyword)
             {
-                if (original2.Contains(c))
+                if (remainingLetters.Contains(c))
                 {
                     // Only the first occurrence of each keyword letter is placed, since it is
-                    // removed from original2 right after; e.g. "HELLO" yields H, E, L, O.
+                    // removed from remainingLetters right after; e.g. "HELLO" yields H, E, L, O.
                     encryptionKey[index] = c;
-                    original2.Remove(c);
+                    remainingLetters.Remove(c);
                     index++;
                 }                
             }
             // SortedSet enumerates in ascending order, so the unused letters follow the keyword
             // alphabetically; e.g. keyword "ZEBRA" gives ZEBRACDFGH...
-            foreach (char c in original2)
+            foreach (char c in remainingLetters)
             {
                 encryptionKey[index] = c;
                 index++;
