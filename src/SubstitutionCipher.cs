@@ -35,7 +35,7 @@ namespace EncryptionTools
         public string encrypt(string message)
         {
             // Null or empty input becomes an empty string, so the loop returns "".
-            if (!(message != null && message != "")) message = "";
+            if (message == null || message == "") message = "";
             message = message.ToUpper();
             
             StringBuilder sb = new StringBuilder();
@@ -55,7 +55,7 @@ namespace EncryptionTools
 
         public string decipher(string message)
         {
-            if (!(message != null && message != "")) return "";
+            if (message == null || message == "") return "";
             message = message.ToUpper();
 
             StringBuilder sb = new StringBuilder();
